@@ -40,7 +40,7 @@ namespace Hippo.Installer
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "Hippo Installer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.GetBaseException().Message, "Hippo Installer", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
