@@ -41,10 +41,11 @@ namespace Hippo.Installer
             catch (Exception ex)
             {
                 MessageBox.Show(ex.GetBaseException().Message, "Hippo Installer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 1;
             }
 
 
-            // The exit code is 0 whether or not installation succeeded.
+            // The exit code is 0 unless installation failed.
             return 0;
         }
     }
