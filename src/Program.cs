@@ -20,8 +20,6 @@ namespace Hippo.Installer
 
             try
             {
-                string[] aszFiles = Assembly.GetExecutingAssembly().GetManifestResourceNames();
-
                 Stream oStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("EInstaller.dll");
                 Byte[] afBytes = new Byte[oStream.Length];
                 oStream.Read(afBytes, 0, (int) (oStream.Length));
