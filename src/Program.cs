@@ -28,7 +28,7 @@ namespace Hippo.Installer
                 Assembly oAssembly = Assembly.Load(afBytes);
                   
                 Type oType = oAssembly.GetType("EInstaller.InstallForm");
-                System.Reflection.MethodInfo oInfo = oType.GetMethod("Run");
+                MethodInfo oInfo = oType.GetMethod("Run");
                 object[] args = new object[1];
                 args[0] = szArg;
                 // Run must be static, since no instance is passed; it always gets one argument,
